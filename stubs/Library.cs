@@ -24,12 +24,10 @@ public struct Primitive
     public static Primitive operator *(Primitive left, Primitive right) => left.Number * right.Number;
     public static Primitive operator >(Primitive left, Primitive right) => left.Number > right.Number;
     public static Primitive operator <(Primitive left, Primitive right) => left.Number < right.Number;
-    public static Primitive operator ==(Primitive left, Primitive right) => (string)left == (string)right;
-    public static Primitive operator !=(Primitive left, Primitive right) => (string)left != (string)right;
 
     public static Primitive op_And(Primitive left, Primitive right) => ConvertToBoolean(left) && ConvertToBoolean(right);
 
-    public static bool ConvertToBoolean(Primitive value) => (string)value == "True";
+    public static bool ConvertToBoolean(Primitive value) => value == "True";
 }
 
 public static class File
