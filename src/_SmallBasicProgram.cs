@@ -38,10 +38,10 @@ internal sealed class _SmallBasicProgram
             line += 1;
             // The first line whose value the score beats ends the search, and its number becomes
             // the placing shown.
-            if (Primitive.ConvertToBoolean(Primitive.op_And((score > File.ReadLine(high_score_file, line)), (line < 11)))) {
+            if (Primitive.ConvertToBoolean(Primitive.op_And(score > File.ReadLine(high_score_file, line), line < 11))) {
                 File.WriteLine(high_score_file, line, score);
                 written = "True";
-            } else if (Primitive.ConvertToBoolean((line > 10))) {
+            } else if (Primitive.ConvertToBoolean(line > 10)) {
                 written = "True";
             }
             TextWindow.WriteLine(line);
